@@ -19,11 +19,17 @@ namespace CheckIt
 			// aapt resource value: 0x7f050001
 			public const int bloodpressurequestions_array = 2131034113;
 			
+			// aapt resource value: 0x7f050004
+			public const int CholesterolQuestions = 2131034116;
+			
 			// aapt resource value: 0x7f050002
 			public const int cholesterolquestions_array = 2131034114;
 			
 			// aapt resource value: 0x7f050003
 			public const int familyhistoryquestions_array = 2131034115;
+			
+			// aapt resource value: 0x7f050005
+			public const int LifeStyleQuestions = 2131034117;
 			
 			// aapt resource value: 0x7f050000
 			public const int lifestylequestions_array = 2131034112;
@@ -106,6 +112,18 @@ namespace CheckIt
 			// aapt resource value: 0x7f020000
 			public const int ApplicationLaunch = 2130837504;
 			
+			// aapt resource value: 0x7f02000d
+			public const int grayRound = 2130837517;
+			
+			// aapt resource value: 0x7f02000e
+			public const int grayRound1 = 2130837518;
+			
+			// aapt resource value: 0x7f02000f
+			public const int grayRound2 = 2130837519;
+			
+			// aapt resource value: 0x7f020010
+			public const int grayRound3 = 2130837520;
+			
 			// aapt resource value: 0x7f020001
 			public const int ic_action_av_left = 2130837505;
 			
@@ -139,6 +157,18 @@ namespace CheckIt
 			// aapt resource value: 0x7f02000b
 			public const int ReadProfile_bg = 2130837515;
 			
+			// aapt resource value: 0x7f020011
+			public const int redRound = 2130837521;
+			
+			// aapt resource value: 0x7f020012
+			public const int redRound1 = 2130837522;
+			
+			// aapt resource value: 0x7f020013
+			public const int redRound2 = 2130837523;
+			
+			// aapt resource value: 0x7f020014
+			public const int redRound3 = 2130837524;
+			
 			// aapt resource value: 0x7f02000c
 			public const int TipsHeaderImage = 2130837516;
 			
@@ -153,17 +183,56 @@ namespace CheckIt
 		
 		public partial class Id
 		{
+			// aapt resource value: 0x7f08004c
+			public const int btnAnswer = 2131230796;
+			
+			// aapt resource value: 0x7f08004d
+			public const int btnBloodPressure = 2131230797;
+			
+			// aapt resource value: 0x7f08004e
+			public const int btnCheckPressure = 2131230798;
+			
+			// aapt resource value: 0x7f08004f
+			public const int btnCholesterol = 2131230799;
+			
+			// aapt resource value: 0x7f080050
+			public const int btnEatRight = 2131230800;
+			
+			// aapt resource value: 0x7f080051
+			public const int btnFamilyHistory = 2131230801;
+			
+			// aapt resource value: 0x7f080052
+			public const int btnGetStarted = 2131230802;
+			
+			// aapt resource value: 0x7f080053
+			public const int btnGetTip = 2131230803;
+			
+			// aapt resource value: 0x7f080054
+			public const int btnLifeStyle = 2131230804;
+			
+			// aapt resource value: 0x7f080055
+			public const int btnLowerCholesterol = 2131230805;
+			
 			// aapt resource value: 0x7f080046
 			public const int btnNextrecord = 2131230790;
 			
 			// aapt resource value: 0x7f080044
 			public const int btnPreviousrecord = 2131230788;
 			
+			// aapt resource value: 0x7f080056
+			public const int btnQuestionDoctor = 2131230806;
+			
+			// aapt resource value: 0x7f080057
+			public const int btnQuitSmoking = 2131230807;
+			
 			// aapt resource value: 0x7f080024
 			public const int btnSave = 2131230756;
 			
 			// aapt resource value: 0x7f080011
 			public const int btnSaveAnswers = 2131230737;
+			
+			// aapt resource value: 0x7f080058
+			public const int btnSelectDate = 2131230808;
 			
 			// aapt resource value: 0x7f080030
 			public const int buttonBloodPressure = 2131230768;
@@ -210,8 +279,26 @@ namespace CheckIt
 			// aapt resource value: 0x7f080002
 			public const int datePicker1 = 2131230722;
 			
+			// aapt resource value: 0x7f080059
+			public const int dia = 2131230809;
+			
+			// aapt resource value: 0x7f08005a
+			public const int diaValue = 2131230810;
+			
 			// aapt resource value: 0x7f08003b
 			public const int divider = 2131230779;
+			
+			// aapt resource value: 0x7f08005b
+			public const int editHeightFeet = 2131230811;
+			
+			// aapt resource value: 0x7f08005c
+			public const int editHeigthInch = 2131230812;
+			
+			// aapt resource value: 0x7f08005d
+			public const int editName = 2131230813;
+			
+			// aapt resource value: 0x7f08005e
+			public const int editWeigth = 2131230814;
 			
 			// aapt resource value: 0x7f080005
 			public const int gridRow = 2131230725;
@@ -228,6 +315,9 @@ namespace CheckIt
 			// aapt resource value: 0x7f080000
 			public const int layoutRoot = 2131230720;
 			
+			// aapt resource value: 0x7f08005f
+			public const int lblDate = 2131230815;
+			
 			// aapt resource value: 0x7f080013
 			public const int linearLayout1 = 2131230739;
 			
@@ -240,8 +330,14 @@ namespace CheckIt
 			// aapt resource value: 0x7f080023
 			public const int linearLayout4 = 2131230755;
 			
+			// aapt resource value: 0x7f080060
+			public const int lstQuestion = 2131230816;
+			
 			// aapt resource value: 0x7f080010
 			public const int lstUserGrid = 2131230736;
+			
+			// aapt resource value: 0x7f080061
+			public const int mainView = 2131230817;
 			
 			// aapt resource value: 0x7f080026
 			public const int menu_AddRecord = 2131230758;
@@ -258,8 +354,26 @@ namespace CheckIt
 			// aapt resource value: 0x7f080029
 			public const int menu_tips = 2131230761;
 			
+			// aapt resource value: 0x7f080062
+			public const int menuCheck = 2131230818;
+			
+			// aapt resource value: 0x7f080063
+			public const int menuProfile = 2131230819;
+			
+			// aapt resource value: 0x7f080064
+			public const int menuRecords = 2131230820;
+			
+			// aapt resource value: 0x7f080065
+			public const int menuReminders = 2131230821;
+			
+			// aapt resource value: 0x7f080066
+			public const int menuTips = 2131230822;
+			
 			// aapt resource value: 0x7f080041
 			public const int numberpickerDia = 2131230785;
+			
+			// aapt resource value: 0x7f080067
+			public const int numberpickerDIA = 2131230823;
 			
 			// aapt resource value: 0x7f080042
 			public const int numberpickerPulse = 2131230786;
@@ -267,11 +381,26 @@ namespace CheckIt
 			// aapt resource value: 0x7f080040
 			public const int numberpickerSys = 2131230784;
 			
+			// aapt resource value: 0x7f080068
+			public const int numberpickerSYS = 2131230824;
+			
+			// aapt resource value: 0x7f080069
+			public const int pulse = 2131230825;
+			
+			// aapt resource value: 0x7f08006a
+			public const int pulseValue = 2131230826;
+			
 			// aapt resource value: 0x7f080019
 			public const int relativeLayout1 = 2131230745;
 			
 			// aapt resource value: 0x7f08002a
 			public const int scrollView1 = 2131230762;
+			
+			// aapt resource value: 0x7f08006b
+			public const int sys = 2131230827;
+			
+			// aapt resource value: 0x7f08006c
+			public const int sysValue = 2131230828;
 			
 			// aapt resource value: 0x7f080014
 			public const int textView1 = 2131230740;
@@ -321,8 +450,17 @@ namespace CheckIt
 			// aapt resource value: 0x7f080003
 			public const int timePicker1 = 2131230723;
 			
+			// aapt resource value: 0x7f08006d
+			public const int txtAge = 2131230829;
+			
+			// aapt resource value: 0x7f08006e
+			public const int txtDate = 2131230830;
+			
 			// aapt resource value: 0x7f080018
 			public const int txtDob = 2131230744;
+			
+			// aapt resource value: 0x7f08006f
+			public const int txtHeader = 2131230831;
 			
 			// aapt resource value: 0x7f08001b
 			public const int txtHeight = 2131230747;
@@ -330,8 +468,14 @@ namespace CheckIt
 			// aapt resource value: 0x7f08001d
 			public const int txtHeightInch = 2131230749;
 			
+			// aapt resource value: 0x7f080070
+			public const int txtLastMeasurement = 2131230832;
+			
 			// aapt resource value: 0x7f080015
 			public const int txtName = 2131230741;
+			
+			// aapt resource value: 0x7f080071
+			public const int txtQuestion = 2131230833;
 			
 			// aapt resource value: 0x7f080048
 			public const int txtRecordDIA = 2131230792;
@@ -344,6 +488,9 @@ namespace CheckIt
 			
 			// aapt resource value: 0x7f080047
 			public const int txtRecordSYS = 2131230791;
+			
+			// aapt resource value: 0x7f080072
+			public const int txtWarning = 2131230834;
 			
 			// aapt resource value: 0x7f080021
 			public const int txtWeight = 2131230753;
@@ -378,6 +525,9 @@ namespace CheckIt
 			// aapt resource value: 0x7f08002c
 			public const int viewPager = 2131230764;
 			
+			// aapt resource value: 0x7f080073
+			public const int viewpager = 2131230835;
+			
 			// aapt resource value: 0x7f08004b
 			public const int webView1 = 2131230795;
 
@@ -393,17 +543,41 @@ namespace CheckIt
 
 		public partial class Layout
 		{
+			// aapt resource value: 0x7f03000d
+			public const int aboutMe = 2130903053;
+
+			// aapt resource value: 0x7f03000e
+			public const int AnswerCell = 2130903054;
+
 			// aapt resource value: 0x7f030000
 			public const int Begin = 2130903040;
+
+			// aapt resource value: 0x7f03000f
+			public const int BeginScreen = 2130903055;
+
+			// aapt resource value: 0x7f030010
+			public const int Calendar = 2130903056;
 
 			// aapt resource value: 0x7f030001
 			public const int DatePick = 2130903041;
 
+			// aapt resource value: 0x7f030011
+			public const int GridCell = 2130903057;
+
 			// aapt resource value: 0x7f030002
 			public const int GridRow = 2130903042;
 
+			// aapt resource value: 0x7f030012
+			public const int HealthTipsView = 2130903058;
+
+			// aapt resource value: 0x7f030013
+			public const int LayoutMenu = 2130903059;
+
 			// aapt resource value: 0x7f030003
 			public const int LifeStyle = 2130903043;
+
+			// aapt resource value: 0x7f030014
+			public const int LifeStyleView = 2130903060;
 
 			// aapt resource value: 0x7f030004
 			public const int Main = 2130903044;
@@ -417,17 +591,29 @@ namespace CheckIt
 			// aapt resource value: 0x7f030007
 			public const int MyTips = 2130903047;
 
+			// aapt resource value: 0x7f030015
+			public const int ProfileView = 2130903061;
+
 			// aapt resource value: 0x7f030008
 			public const int Question = 2130903048;
 
 			// aapt resource value: 0x7f030009
 			public const int ReadValues = 2130903049;
 
+			// aapt resource value: 0x7f030016
+			public const int ReadValuesView = 2130903062;
+
 			// aapt resource value: 0x7f03000a
 			public const int RecentRecord = 2130903050;
 
 			// aapt resource value: 0x7f03000b
 			public const int RecordGrid = 2130903051;
+
+			// aapt resource value: 0x7f030017
+			public const int RecordGridView = 2130903063;
+
+			// aapt resource value: 0x7f030018
+			public const int RecoredCell = 2130903064;
 
 			// aapt resource value: 0x7f03000c
 			public const int Tip = 2130903052;
@@ -446,6 +632,9 @@ namespace CheckIt
 		{
 			// aapt resource value: 0x7f040001
 			public const int ApplicationName = 2130968577;
+			
+			// aapt resource value: 0x7f040007
+			public const int BloodPressureArenticsHeader = 2130968583;
 			
 			// aapt resource value: 0x7f040004
 			public const int BloodPressureOpening = 2130968580;
