@@ -151,7 +151,7 @@ void Show(View view, int depth, string row)
 	if (view == null || view.Visibility != ViewStates.Visible)
 		return;
 	string indent = new string(' ', 2 * depth);
-	string id = view.Id != 0 ? resources.GetResourceEntryName(view.Id) : "";
+	string id = view.Id != 0 ? " " + resources.GetResourceEntryName(view.Id) : "";
 	string text = view switch
 	{
 		TextView textView => textView.Text,
@@ -163,7 +163,7 @@ void Show(View view, int depth, string row)
 		_ => ""
 	};
 	if (id != "" || text != "" || row != null)
-		Console.WriteLine($"{indent}{row}{view.GetType().Name} {id}" + (text == "" ? "" : ": ") + text.Replace("\r", "").Replace("\n", "\n" + indent + "  ")
+		Console.WriteLine($"{indent}{row}{view.GetType().Name}{id}" + (text == "" ? "" : ": ") + text.Replace("\r", "").Replace("\n", "\n" + indent + "  ")
 			+ (view.Background != null ? $" [{view.Background}]" : ""));
 	if (view is ViewGroup group)
 		for (int i = 0; i < group.ChildCount; i++)

@@ -44,6 +44,8 @@ namespace Android.App
 		/// on top of the stack, then calls OnCreate and OnCreateOptionsMenu.</summary>
 		public static Activity Launch(Intent intent)
 		{
+			// On the device the personal folder is the app's home; .NET on Linux would take $HOME/Documents.
+			Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Environment.GetEnvironmentVariable("HOME"));
 			var activity = (Activity)Activator.CreateInstance(intent.ActivityType);
 			activity.Intent = intent;
 			activity.Title = intent.ActivityType.GetCustomAttribute<ActivityAttribute>()?.Label ?? intent.ActivityType.Name;

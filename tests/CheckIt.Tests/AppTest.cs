@@ -19,6 +19,7 @@ namespace CheckIt.Tests
 		protected AppTest()
 		{
 			Environment.SetEnvironmentVariable("HOME", Home);
+			Environment.SetEnvironmentVariable("XDG_DOCUMENTS_DIR", Home);
 			UserData.SetUserdata(null);
 			Activity.Stack.Clear();
 			Toast.Last = null;
