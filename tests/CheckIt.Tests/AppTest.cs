@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Android.App;
 using Android.Content;
 using Android.Views;
@@ -31,6 +32,16 @@ namespace CheckIt.Tests
 			Directory.Delete(Home, true);
 		}
 
+		/// <summary>A signed-up profile (Ann, born 1980-03-05, 5' 7'', 150 lbs) held and in the file.</summary>
+		protected static UserData SaveProfile(params CheckUpRecord[] records)
+		{
+			var profile = new UserData { UserDetails = { Name = "Ann", Dob = new DateTime(1980, 3, 5), HeightFeet = 5, HeigthInch = 7, Weight = 150 } };
+			profile.CheckUpRecords.AddRange(records);
+			UserData.SetUserdata(profile);
+			UserData.SaveUserDataToFile();
+			return profile;
+		}
+
 		protected static Activity Start(Type activity) => Activity.Launch(new Intent(null, activity));
 
 		protected static Activity Top => Activity.Top;
@@ -38,6 +49,10 @@ namespace CheckIt.Tests
 		/// <summary>The view in the foreground: in the shown dialog if there is one.</summary>
 		protected static T View<T>(int id) where T : View =>
 			Top.ShownDialog?.FindViewById<T>(id) ?? Top.FindViewById<T>(id);
+
+		/// <summary>Chooses the options-menu item with that id.</summary>
+		protected static void Choose(int itemId) =>
+			Assert.True(Top.OnOptionsItemSelected(Enumerable.Range(0, Top.Menu.Size()).Select(Top.Menu.GetItem).Single(item => item.ItemId == itemId)));
 
 		protected static void Click(int id) => Assert.True(View<View>(id).PerformClick());
 	}

@@ -41,8 +41,7 @@ namespace CheckIt.Tests
 		[Fact]
 		public void LaterStartLoadsTheProfileAndOpensMyProfile()
 		{
-			UserData.SetUserdata(new UserData { UserDetails = { Name = "Ann" } });
-			UserData.SaveUserDataToFile();
+			SaveProfile();
 			UserData.SetUserdata(null);
 
 			Start(typeof(MainActivity));
