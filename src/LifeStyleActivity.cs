@@ -91,8 +91,9 @@ namespace CheckIt
 			//if there are not any recorded questions - just show some empty ones
 			if (questions.Count == 0)
 			{				
-				// With no stored answers, creates one unanswered placeholder per question text.
-				questions = GetQuestions(questionTexts.Count());
+				// With no stored answers, adds one unanswered placeholder per question text to the
+				// assessment's own list.
+				questions.AddRange(GetQuestions(questionTexts.Count()));
 			}
 			
 			// The adapter indexes questionTexts by position, so the question list must not be
@@ -123,9 +124,8 @@ namespace CheckIt
 		private void saveAnswers_Click (object sender, EventArgs e)
 		{
 			UserData u = UserData.GetUserdata();
-			// Stores the shown list, then writes the whole profile to file before returning to the
-			// profile screen.
-			u.LifeStyleDetails = questions;
+			// The shown list is the assessment's own list in the profile, so the whole profile is
+			// written to file before returning to the profile screen.
 			UserData.SetUserdata(u);
 			UserData.SaveUserDataToFile();
 			

@@ -33,13 +33,12 @@ namespace CheckIt.Tests
 		}
 
 		/// <summary>A signed-up profile (Ann, born 1980-03-05, 5' 7'', 150 lbs) held and in the file.</summary>
-		protected static UserData SaveProfile(params CheckUpRecord[] records)
+		protected static void SaveProfile(params CheckUpRecord[] records)
 		{
 			var profile = new UserData { UserDetails = { Name = "Ann", Dob = new DateTime(1980, 3, 5), HeightFeet = 5, HeigthInch = 7, Weight = 150 } };
 			profile.CheckUpRecords.AddRange(records);
 			UserData.SetUserdata(profile);
 			UserData.SaveUserDataToFile();
-			return profile;
 		}
 
 		protected static Activity Start(Type activity) => Activity.Launch(new Intent(null, activity));
