@@ -45,6 +45,8 @@ namespace CheckIt.Tests
 
 		protected static Activity Top => Activity.Top;
 
+		protected static int Id(string name) => (int)typeof(Resource.Id).GetField(name).GetRawConstantValue();
+
 		/// <summary>The view in the foreground: in the shown dialog if there is one.</summary>
 		protected static T View<T>(int id) where T : View =>
 			Top.ShownDialog?.FindViewById<T>(id) ?? Top.FindViewById<T>(id);

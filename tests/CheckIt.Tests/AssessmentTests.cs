@@ -54,7 +54,7 @@ namespace CheckIt.Tests
 			SaveProfile();
 			Start(typeof(MainActivity));
 			UserData profile = UserData.GetUserdata();
-			Click((int)typeof(Resource.Id).GetField(button).GetRawConstantValue());
+			Click(Id(button));
 
 			Assert.Equal(title, Top.Title);
 			Assert.Equal(firstQuestion, View<TextView>(Resource.Id.txtQuestion).Text);
