@@ -12,7 +12,7 @@ using Android.Views;
 
 namespace Android.Views
 {
-	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+	public enum ViewStates { Visible = 0, Gone = 8 }
 
 	public class View : Java.Lang.Object
 	{
@@ -99,7 +99,7 @@ namespace Android.Widget
 
 	public class TextView : View
 	{
-		public enum BufferType { Normal, Spannable, Editable }
+		public enum BufferType { Spannable = 1 }
 
 		string text = "";
 

@@ -67,6 +67,18 @@ namespace CheckIt.Tests
 		}
 
 		[Fact]
+		public void TheFirstReadingGetsIdZero()
+		{
+			SaveProfile();
+			Start(typeof(ReadValuesActivity));
+
+			Click(Resource.Id.btnSave);
+
+			CheckUpRecord saved = Assert.Single(UserData.getUserDataFromFile().CheckUpRecords);
+			Assert.Equal((0, 200, 100, 120), (saved.RecordId, saved.SYS, saved.DIA, saved.Pulse));
+		}
+
+		[Fact]
 		public void RecordsListEveryReadingOnAlternatingBackgrounds()
 		{
 			SaveProfile(November, December);
