@@ -89,7 +89,6 @@ namespace Android.App
 
 		/// <summary>The view the dialog shows.</summary>
 		public View ContentView { get; private set; }
-		public bool IsShowing => owner.ShownDialogs.Contains(this);
 		public void SetContentView(View view) => ContentView = view;
 		public T FindViewById<T>(int id) where T : View => (T)ContentView?.FindViewById(id);
 

@@ -35,7 +35,7 @@ namespace CheckIt.Tests
 			Assert.Equal(Path.Combine(Home, "userdata.bin"), UserData.GetFilePath());
 			UserDetails saved = UserData.getUserDataFromFile().UserDetails;
 			Assert.Equal(("Ann", new DateTime(1980, 3, 5), 5, 7, 150.5), (saved.Name, saved.Dob, saved.HeightFeet, saved.HeigthInch, saved.Weight));
-			Assert.False(Activity.Stack[0].ShownDialog?.IsShowing ?? false);
+			Assert.Null(Activity.Stack[0].ShownDialog);
 		}
 
 		[Fact]
