@@ -27,13 +27,15 @@ namespace CheckIt
 						
 			string filePath = UserData.GetFilePath(); 
 			// The file is loaded into the holder before the profile screen starts, because that
-			// screen reads the holder. The return skips the sign-up layout.
+			// screen reads the holder. This screen then finishes, so Back from the profile leaves the
+			// app, and the return skips the sign-up layout.
 			if(File.Exists(filePath))
 			{
 				Intent i = new Intent(this, typeof(MyProfileActivity));
 				UserData u = UserData.getUserDataFromFile();
 				UserData.SetUserdata(u);
 				StartActivity(i);
+				Finish();
 				return;
 			}
 

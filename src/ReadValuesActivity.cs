@@ -92,8 +92,8 @@ namespace CheckIt
 			recordDate = date;
 			txt.Text = date.ToString("MMM dd yyyy @ hh:mm tt");
 			
-			// Hide keeps the dialog object. Each date tap inflates and builds a new one anyway.
-			alertDlg.Hide();
+			// Each date tap inflates and builds a new dialog, so this one is dismissed, not kept.
+			alertDlg.Dismiss();
 		}
 		
 		private void buttonSaveBloodPressure_Click (object sender, EventArgs e)

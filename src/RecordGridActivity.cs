@@ -37,10 +37,10 @@ namespace CheckIt
 			
 			DateTime dobConv = u.UserDetails.Dob;
 			
-			// difference in days, hours, and minutes
-			TimeSpan ts = DateTime.Now - dobConv;
-			// difference in years
-			int differenceInDays = ( int ) Math.Floor(ts.TotalDays / 365.0 );
+			// difference in whole years: one less until this year's birthday
+			int differenceInDays = DateTime.Now.Year - dobConv.Year;
+			if (DateTime.Now.Date < dobConv.Date.AddYears(differenceInDays))
+				differenceInDays--;
 			
 			txtAge.Text = differenceInDays + " years";
 			//-------------------------------------------

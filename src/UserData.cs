@@ -68,7 +68,7 @@ namespace CheckIt
 			try
 			{
 			
-				System.IO.FileStream fs = new FileStream(GetFilePath(), FileMode.Create , FileAccess.ReadWrite);
+				using System.IO.FileStream fs = new FileStream(GetFilePath(), FileMode.Create , FileAccess.ReadWrite);
 				XmlSerializer formatter = new XmlSerializer(typeof(UserData));
 				formatter.Serialize(fs,data);
 				fs.Close();	
@@ -86,7 +86,7 @@ namespace CheckIt
 		/// </summary>
 		public static UserData getUserDataFromFile()
 		{
-			FileStream fs = new FileStream(GetFilePath(),FileMode.Open, FileAccess.Read);
+			using FileStream fs = new FileStream(GetFilePath(),FileMode.Open, FileAccess.Read);
 			XmlSerializer formatter = new XmlSerializer (typeof(UserData));
 			UserData retdata = (UserData)formatter.Deserialize(fs);
 			fs.Close();

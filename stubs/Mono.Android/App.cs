@@ -99,7 +99,6 @@ namespace Android.App
 		}
 
 		public void Dismiss() => owner.ShownDialogs.Remove(this);
-		public void Hide() => owner.ShownDialogs.Remove(this);
 	}
 
 	public class AlertDialog : Dialog

@@ -23,6 +23,7 @@ namespace Android.Views
 		public bool Clickable { get; set; }
 		/// <summary>What the background shows: a colour as #RRGGBB or #AARRGGBB, or a drawable's name.</summary>
 		public string Background { get; private set; }
+		public Java.Lang.Object Tag { get; set; }
 
 		public event EventHandler Click;
 
@@ -318,7 +319,11 @@ namespace Android.Util
 
 namespace Java.Lang
 {
-	public class Object { }
+	public class Object
+	{
+		public static implicit operator Object(int value) => new Integer(value);
+		public static explicit operator int(Object value) => ((Integer)value).IntValue();
+	}
 
 	public interface ICharSequence { }
 

@@ -19,7 +19,7 @@ namespace CheckIt.Tests
 			Start(typeof(MainActivity));
 			Click(Resource.Id.btnBloodPressure);
 			Assert.Equal("Blood Pressure Assessment", Top.Title);
-			Assert.Equal((DateTime.Now - new DateTime(1980, 3, 5)).Days / 365 + " years", View<TextView>(Resource.Id.txtAge).Text);
+			Assert.Equal(DateTime.Today.Year - 1980 - (DateTime.Today < new DateTime(DateTime.Today.Year, 3, 5) ? 1 : 0) + " years", View<TextView>(Resource.Id.txtAge).Text);
 			List<Button> buttons = AnswerButtons();
 			Assert.All(buttons, button => Assert.Equal("---", button.Text));
 
@@ -42,6 +42,24 @@ namespace CheckIt.Tests
 			Assert.Empty(saved.LifeStyleDetails);
 			Click(Resource.Id.btnBloodPressure);
 			Assert.Equal(new[] { "No", "Yes", "Not Sure" }, AnswerButtons().Take(3).Select(button => button.Text));
+		}
+
+		[Fact]
+		public void ARecycledCellShowsAndAnswersItsNewQuestion()
+		{
+			SaveProfile();
+			Start(typeof(MainActivity));
+			Click(Resource.Id.btnLifeStyle);
+			ListView list = View<ListView>(Resource.Id.lstQuestion);
+			View cell = list.GetChildAt(0);
+			cell.FindViewById<Button>(Resource.Id.btnAnswer).PerformClick();
+
+			// Scrolling, the list hands the first question's cell back to the adapter for the second.
+			Assert.Same(cell, list.Adapter.GetView(1, cell, list));
+			Assert.Equal("Do you drink more than one or two alcoholic drinks a day?", cell.FindViewById<TextView>(Resource.Id.txtQuestion).Text);
+			Assert.Equal("---", cell.FindViewById<Button>(Resource.Id.btnAnswer).Text);
+			cell.FindViewById<Button>(Resource.Id.btnAnswer).PerformClick();
+			Assert.Equal(new[] { 1, 1 }, UserData.GetUserdata().LifeStyleDetails.Take(2).Select(question => question.Answer));
 		}
 
 		[Theory]

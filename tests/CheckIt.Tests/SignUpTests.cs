@@ -49,6 +49,9 @@ namespace CheckIt.Tests
 			Assert.IsType<MyProfileActivity>(Top);
 			Assert.Equal("Ann", UserData.GetUserdata().UserDetails.Name);
 			Assert.Equal(5, Top.Menu.Size());
+
+			Top.OnBackPressed();
+			Assert.Empty(Activity.Stack);
 		}
 	}
 }
