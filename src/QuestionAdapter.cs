@@ -60,7 +60,7 @@ namespace CheckIt
 			btnAnswer.Clickable = true;
 			
 			// Answer codes are 0 = No, 1 = Yes, 2 = Not Sure and -1 = unanswered. Any other
-			// value leaves the button's layout defaults.
+			// value leaves the button's text and colour as they were.
 			switch(questionData[position].Answer)
 			{
 				case 0:
