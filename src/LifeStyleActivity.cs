@@ -47,11 +47,11 @@ namespace CheckIt
 			DateTime dobConv = u.UserDetails.Dob;
 			
 			// difference in whole years: one less until this year's birthday
-			int differenceInDays = DateTime.Now.Year - dobConv.Year;
-			if (DateTime.Now.Date < dobConv.Date.AddYears(differenceInDays))
-				differenceInDays--;
+			int ageInYears = DateTime.Now.Year - dobConv.Year;
+			if (DateTime.Now.Date < dobConv.Date.AddYears(ageInYears))
+				ageInYears--;
 			
-			txtAge.Text = differenceInDays + " years";
+			txtAge.Text = ageInYears + " years";
 			//-------------------------------------------
 						
 			string assessmentType = Intent.GetStringExtra("assessment");

@@ -108,16 +108,16 @@ namespace CheckIt
 			
 			// Ids are the current maximum plus one, and the first record gets 0. For example,
 			// existing ids 0, 1 and 4 give 5.
-			int lastRecordId = 0;
+			int nextRecordId = 0;
 			
 			if (u.CheckUpRecords.Count > 0)
 			{
-				lastRecordId = u.CheckUpRecords.OrderByDescending(r=>r.RecordId).FirstOrDefault().RecordId + 1;				
+				nextRecordId = u.CheckUpRecords.OrderByDescending(r=>r.RecordId).FirstOrDefault().RecordId + 1;				
 			}
 			
 			u.CheckUpRecords.Add( new CheckUpRecord()
 			{
-				RecordId = lastRecordId,
+				RecordId = nextRecordId,
 				Date = recordDate,
 				SYS = sys,
 				DIA = dia,
