@@ -57,7 +57,7 @@ namespace CheckIt
 			txtDob = dialogView.FindViewById<EditText>(Resource.Id.txtDob);
 			// Not focusable, so a tap opens the date picker instead of the keyboard.
 			txtDob.Focusable = false;
-			txtDob.Click += new EventHandler(txtAge_Click);
+			txtDob.Click += new EventHandler(txtDob_Click);
 			
 			Button btnSave = dialogView.FindViewById<Button> (Resource.Id.btnSave);
 			btnSave.Click += new EventHandler (btnSave_Click);
@@ -79,7 +79,7 @@ namespace CheckIt
 	        UpdateDisplay();
 	    }
 		
-		private void txtAge_Click (object sender, EventArgs e)
+		private void txtDob_Click (object sender, EventArgs e)
 		{			
 			ShowDialog(DATE_DIALOG_ID);
 		}

@@ -25,7 +25,7 @@ namespace CheckIt
         {
             return position;
         }
-        public override Java.Lang.Object GetItem (int cnt)
+        public override Java.Lang.Object GetItem (int position)
         {
             // Always returns null, so callers must use questionData by position.
             return null;

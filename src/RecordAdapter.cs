@@ -22,7 +22,7 @@ namespace CheckIt
         {
             return position;
         }
-        public override Java.Lang.Object GetItem (int cnt)
+        public override Java.Lang.Object GetItem (int position)
         {
             return null;
         }
