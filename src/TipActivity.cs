@@ -23,10 +23,7 @@ namespace CheckIt
 			base.OnCreate (bundle);
 			SetContentView (Resource.Layout.Tip);
 			var webView1 = FindViewById<WebView> (Resource.Id.webView1);
-			// The initial empty string is always overwritten; GetStringExtra gives null when the
-			// extra is missing.
-			string opt="";
-			opt=Intent.GetStringExtra("TipType");
+			string opt = Intent.GetStringExtra("TipType");
 			switch (opt)
 			{
 				case "BloodPressure":
